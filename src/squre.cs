@@ -32,37 +32,33 @@ public class squre : MonoBehaviour
             lastKey = "up";
             // Each frame moves by half of speed, 0.125 units at the default 0.25, with no
             // deltaTime, so speed depends on frame rate.
-            var _y = transform.position.y + (0.5f * speed);
-            var _position = transform.position;
-            var __y = _position.y = _y;
-            var __position = transform.position = _position;
+            var position = transform.position;
+            position.y += 0.5f * speed;
+            transform.position = position;
         }
         else
             if (Input.GetKey("down"))
         {
             lastKey = "down";
-            var _y2 = transform.position.y - (0.5f * speed);
-            var _position2 = transform.position;
-            var __y2 = _position2.y = _y2;
-            var __position2 = transform.position = _position2;
+            var position = transform.position;
+            position.y -= 0.5f * speed;
+            transform.position = position;
         }
         else
             if (Input.GetKey("left"))
         {
             lastKey = "left";
-            var _x = transform.position.x - (0.5f * speed);
-            var _position3 = transform.position;
-            var __x = _position3.x = _x;
-            var __position3 = transform.position = _position3;
+            var position = transform.position;
+            position.x -= 0.5f * speed;
+            transform.position = position;
         }
         else
             if (Input.GetKey("right"))
         {
             lastKey = "right";
-            var _x2 = transform.position.x + (0.5f * speed);
-            var _position4 = transform.position;
-            var __x2 = _position4.x = _x2;
-            var __position4 = transform.position = _position4;
+            var position = transform.position;
+            position.x += 0.5f * speed;
+            transform.position = position;
         };
         // A turn is recorded only when the held key differs from the one on the previous frame, so
         // holding a key adds one point, not one per frame.
