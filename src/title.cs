@@ -14,7 +14,7 @@ public class title : MonoBehaviour
 
     public virtual void OnGUI()
     {
-        GUILayout.BeginArea(new Rect((float)0, (float)0, Screen.width, Screen.height));
+        GUILayout.BeginArea(new Rect(0, 0, Screen.width, Screen.height));
         StartPrompt();
         GUILayout.EndArea();
     }
